@@ -46,5 +46,7 @@ namespace Interop.coineng
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x19)]
         public virtual extern void CancelPendingTxes();
+
+        public virtual extern event _IWalletEvents_OnStateChangedEventEventHandler OnStateChangedEvent;
     }
 }
