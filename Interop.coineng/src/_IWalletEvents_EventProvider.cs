@@ -20,19 +20,15 @@ namespace Interop.coineng
         /// </summary>
         private void Init()
         {
-            IConnectionPoint point = null;
-            // This is the event interface's IID in raw byte form, and it must stay in step with
-            // the Guid on _IWalletEvents.
-            Guid gd = new Guid(new byte[] { 0x54, 0x46, 0x53, 0x55, 0x35, 0x3f, 0xd9, 70, 0, 4, 0x54, 0xba, 0xfc, 0x25, 4, 2 });
-            ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref gd, out point);
-            m_ConnectionPoint = (IConnectionPoint)point;
+            Guid iid = typeof(_IWalletEvents).GUID;
+            ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
         /// <summary>
         /// Every subscription gets its own sink and its own Advise cookie, so adding the same
         /// delegate twice advises twice.
         /// </summary>
-        public void add_OnStateChangedEvent(_IWalletEvents_OnStateChangedEventEventHandler A_0)
+        public void add_OnStateChangedEvent(_IWalletEvents_OnStateChangedEventEventHandler handler)
         {
             bool lockTaken = false;
             try
@@ -50,7 +46,7 @@ namespace Interop.coineng
                 // The cookie is stored so that remove_OnStateChangedEvent can Unadvise exactly
                 // this sink.
                 sh.m_dwCookie = pdwCookie;
-                sh.m_OnStateChangedEventDelegate = A_0;
+                sh.m_OnStateChangedEventDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sh);
             }
             finally
@@ -63,10 +59,10 @@ namespace Interop.coineng
         }
 
         /// <summary>
-        /// Only the first sink whose delegate equals A_0 is removed. If no sink matches, nothing
-        /// happens.
+        /// Only the first sink whose delegate equals handler is removed. If no sink matches,
+        /// nothing happens.
         /// </summary>
-        public void remove_OnStateChangedEvent(_IWalletEvents_OnStateChangedEventEventHandler A_0)
+        public void remove_OnStateChangedEvent(_IWalletEvents_OnStateChangedEventEventHandler handler)
         {
             bool lockTaken = false;
             try
@@ -80,7 +76,7 @@ namespace Interop.coineng
                     for (int i = 0; i < count; i++)
                     {
                         _IWalletEvents_SinkHelper helper = (_IWalletEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if ((helper.m_OnStateChangedEventDelegate != null) && helper.m_OnStateChangedEventDelegate.Equals(A_0))
+                        if ((helper.m_OnStateChangedEventDelegate != null) && helper.m_OnStateChangedEventDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -109,9 +105,9 @@ namespace Interop.coineng
         /// <summary>
         /// The argument must implement IConnectionPointContainer, otherwise the cast throws.
         /// </summary>
-        public _IWalletEvents_EventProvider(object RCWas_IWalletEvents)
+        public _IWalletEvents_EventProvider(object connectionPointContainer)
         {
-            this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)RCWas_IWalletEvents);
+            this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)connectionPointContainer);
         }
         public void Dispose()
         {
